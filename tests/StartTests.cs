@@ -49,7 +49,7 @@ namespace Hash_FLV_Converter.Tests
             Assert.StartsWith("The Trial Limit of the Software has Finished.", told);
             Assert.Equal(20, Settings.Default.trials);
         }
-    
+
         [Fact]
         public void RegisterRefusesAnEmptyAndAMadeUpKey()
         {
