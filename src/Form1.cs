@@ -208,7 +208,7 @@ namespace Hash_FLV_Converter
                     {
                         if (this.mainlistView.Items[i].SubItems[3].Text == "")
                         {
-                            this.mainlistView.Items[i].SubItems[2].Text = this.mainlistView.Items[i].SubItems[1].Text.Replace(".flv", ty);
+                            this.mainlistView.Items[i].SubItems[2].Text = Path.ChangeExtension(this.mainlistView.Items[i].SubItems[1].Text, ty);
                             this.mainlistView.Items[i].SubItems[3].Text = "Preparing";
                         }
                     }
@@ -315,7 +315,20 @@ namespace Hash_FLV_Converter
                 si.CreateNoWindow = true; 
                 si.WorkingDirectory = directory;
                 using (var process = Process.Start(si))
-                    process.WaitForExit();
+                {
+                    try
+                    {
+                        process.WaitForExit();
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        // Stop aborts this thread; ffmpeg must not go on converting unattended.
+                        process.Kill();
+                        throw;
+                    }
+                    if (process.ExitCode != 0)
+                        throw new Exception("ffmpeg failed with exit code " + process.ExitCode);
+                }
             }
         }
 
@@ -328,16 +341,16 @@ namespace Hash_FLV_Converter
             if (MessageBox.Show("Are You Sure You want to Stop the Conversion Process", "Hash FLV Converter", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 this.t1.Abort();
-            }
-            while (this.t1.ThreadState == System.Threading.ThreadState.Running) ;
-            {
-                this.addfilestoolStripButton.Enabled = true;
-                this.addfoldertoolStripButton.Enabled = true;
-                this.typetoolStripComboBox.Enabled = true;
-                this.stoptoolStripButton.Enabled = false;
-                this.removetoolStripButton.Enabled = true;
-                this.clearlisttoolStripButton.Enabled = true;
-                this.starttoolStripButton.Enabled = true;
+                while (this.t1.ThreadState == System.Threading.ThreadState.Running) ;
+                {
+                    this.addfilestoolStripButton.Enabled = true;
+                    this.addfoldertoolStripButton.Enabled = true;
+                    this.typetoolStripComboBox.Enabled = true;
+                    this.stoptoolStripButton.Enabled = false;
+                    this.removetoolStripButton.Enabled = true;
+                    this.clearlisttoolStripButton.Enabled = true;
+                    this.starttoolStripButton.Enabled = true;
+                }
             }
         }
 
