@@ -25,7 +25,7 @@ namespace Hash_FLV_Converter
             this.FLVTo3gp = "-y -i \"{0}\" -acodec amr_nb -ab 64 -ac 1 -ar 8000 -vcodec h263 -s qcif -r 10 \"{1}\"";
             this.FLVToMp4 = "-y -i \"{0}\" -ar 22050 \"{1}\"";
             this.FLVToMP3CmdLine = "-y -i \"{0}\" -f mp3 -vn -acodec copy \"{1}\"";
-            this.toolPath = Application.StartupPath.ToString();
+            this.toolPath = Application.StartupPath;
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -113,7 +113,7 @@ namespace Hash_FLV_Converter
                 {
                     if (file.Extension == ".flv")
                     {
-                        this.addfile(file.FullName.ToString());
+                        this.addfile(file.FullName);
                     }
                 }
             }
@@ -127,7 +127,7 @@ namespace Hash_FLV_Converter
             this.fileopenFileDialog.RestoreDirectory = false;
             if (this.fileopenFileDialog.ShowDialog() == DialogResult.OK)
             {
-                this.addfile(this.fileopenFileDialog.FileName.ToString());
+                this.addfile(this.fileopenFileDialog.FileName);
             }
             if (this.mainlistView.Items.Count > 0)
             {
@@ -392,7 +392,7 @@ namespace Hash_FLV_Converter
             {
                 if (this.mainlistView.SelectedIndices.Count > 0)
                 {
-                    Process.Start(new FileInfo(this.mainlistView.SelectedItems[0].SubItems[2].Text).FullName.ToString());
+                    Process.Start(new FileInfo(this.mainlistView.SelectedItems[0].SubItems[2].Text).FullName);
                 }
             }
         }
