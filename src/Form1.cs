@@ -308,27 +308,24 @@ namespace Hash_FLV_Converter
             directory = Path.GetDirectoryName(target);
             cmd = String.Format(cmd, source, target);
 
-            string p = Application.StartupPath.ToString();
+            ProcessStartInfo si = new ProcessStartInfo(toolPath + "\\" + ffmpeg, this.cmd);
+            si.UseShellExecute = false;
+            si.CreateNoWindow = true; 
+            si.WorkingDirectory = directory;
+            using (var process = Process.Start(si))
             {
-                ProcessStartInfo si = new ProcessStartInfo(p + "\\" + ffmpeg, this.cmd);
-                si.UseShellExecute = false;
-                si.CreateNoWindow = true; 
-                si.WorkingDirectory = directory;
-                using (var process = Process.Start(si))
+                try
                 {
-                    try
-                    {
-                        process.WaitForExit();
-                    }
-                    catch (ThreadAbortException)
-                    {
-                        // Stop aborts this thread; ffmpeg must not go on converting unattended.
-                        process.Kill();
-                        throw;
-                    }
-                    if (process.ExitCode != 0)
-                        throw new Exception("ffmpeg failed with exit code " + process.ExitCode);
+                    process.WaitForExit();
                 }
+                catch (ThreadAbortException)
+                {
+                    // Stop aborts this thread; ffmpeg must not go on converting unattended.
+                    process.Kill();
+                    throw;
+                }
+                if (process.ExitCode != 0)
+                    throw new Exception("ffmpeg failed with exit code " + process.ExitCode);
             }
         }
 
