@@ -232,8 +232,8 @@ namespace Hash_FLV_Converter
             this.clearlisttoolStripButton.Enabled = false;
             types = this.prepare();
             this.ts = new ThreadStart(this.startconvert);
-            this.t1 = new Thread(ts);
-            this.t1.Start();
+            this.convertThread = new Thread(ts);
+            this.convertThread.Start();
         }
 
         private void startconvert()
@@ -331,14 +331,14 @@ namespace Hash_FLV_Converter
 
         private string types;
         private ThreadStart ts;
-        private Thread t1;
+        private Thread convertThread;
 
         private void stoptoolStripButton_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Are You Sure You want to Stop the Conversion Process", "Hash FLV Converter", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                this.t1.Abort();
-                while (this.t1.ThreadState == System.Threading.ThreadState.Running) ;
+                this.convertThread.Abort();
+                while (this.convertThread.ThreadState == System.Threading.ThreadState.Running) ;
                 {
                     this.addfilestoolStripButton.Enabled = true;
                     this.addfoldertoolStripButton.Enabled = true;

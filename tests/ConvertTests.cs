@@ -20,8 +20,8 @@ namespace Hash_FLV_Converter.Tests
 
         static bool Done(Form1 form)
         {
-            Thread t1 = Gui.Get<Thread>(form, "t1");
-            return t1 != null && !t1.IsAlive;
+            Thread convertThread = Gui.Get<Thread>(form, "convertThread");
+            return convertThread != null && !convertThread.IsAlive;
         }
 
         [Fact]
